@@ -24,7 +24,7 @@ public class InitZombies : MonoBehaviour {
     {
         if (playerLive)
         {
-            timer += 1 * Time.deltaTime;
+            timer += Time.deltaTime;
             // The timer resets to zero instead of subtracting five, so leftover time is dropped.
             if (timer >= 5)
             {

@@ -2,7 +2,7 @@ using UnityEngine;
 [System.Serializable]
 public class zombiehead : MonoBehaviour {
   
-  public GameObject zombie1 = default(GameObject);
+  public GameObject zombie1;
   
   public zombiehead() {
   }
