@@ -9,14 +9,14 @@ public class InitZombies : MonoBehaviour {
     public Transform init4;
     public Transform init5;
     int counter;
-    bool doit;
+    bool spawned;
     public GameObject Zombie1;
     float timer;
 
     public bool playerLive = true;
     void Start()
     {
-        doit = false;
+        spawned = false;
         timer = 0;
     }
 
@@ -37,39 +37,39 @@ public class InitZombies : MonoBehaviour {
     public IEnumerator init()
     {
 
-        // doit blocks a second spawn until this call's five-second wait ends.
-        if (doit == false)
+        // spawned blocks a second spawn until this call's five-second wait ends.
+        if (spawned == false)
         {
             // Integer Range excludes the upper bound, giving 0 to 4, one per spawn point.
             int rand = Random.Range(0, 5);
             if (rand == 0)
             {
                 Instantiate(Zombie1, init1.position, transform.rotation);
-                doit = true;
+                spawned = true;
             }
             else if (rand == 1)
             {
                 Instantiate(Zombie1, init2.position, transform.rotation);
-                doit = true;
+                spawned = true;
             }
             else if (rand == 2)
             {
                 Instantiate(Zombie1, init3.position, transform.rotation);
-                doit = true;
+                spawned = true;
             }
             else if (rand == 3)
             {
                 Instantiate(Zombie1, init4.position, transform.rotation);
-                doit = true;
+                spawned = true;
             }
             else if (rand == 4)
             {
                 Instantiate(Zombie1, init5.position, transform.rotation);
-                doit = true;
+                spawned = true;
             }
         }
         yield return new WaitForSeconds(5);
-        doit = false;
+        spawned = false;
     }
 
     /// <summary>
